@@ -388,6 +388,13 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor
 					}
 
                     m_otherAppPathFiles = new string[4];
+					//	(0)ND300 RecorderAdmin、(1)ND200 RecorderAdmin
+					string strAdminExe = string.Empty;
+					xmlDocConfig.GetText(XmlTagRecorderAdmin + "/" + XmlTagRecorderAdminND300exe, ref strAdminExe);
+					m_otherAppPathFiles[(int)IndexParam.ExePath] = Path.Combine(strAppDir, strAdminExe);
+					strAdminExe = string.Empty;
+					xmlDocConfig.GetText(XmlTagRecorderAdmin + "/" + XmlTagRecorderAdminND200exe, ref strAdminExe);
+					m_otherAppPathFiles[(int)IndexParam.ExeOther] = Path.Combine(strAppDir, strAdminExe);
 					//	(2)DownloadData.exe
 					m_otherAppPathFiles[2] = Path.Combine(strAppDir, WordCtrl.GetWord((int)WordIds.PathDownload));
 					//	(3)UploadData.exe
