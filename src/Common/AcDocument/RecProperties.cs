@@ -291,7 +291,11 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
 			{
 				bool empty = true;
 				IsEmpty((int)Document.Id.SUMMER_TIME_IN_OUT, i, ref empty);
-				for (Document.Id field = FIRST_FIELD; field <= LAST_FIELD && !empty; field++)
+				if (empty)
+				{
+					continue;
+				}
+				for (Document.Id field = FIRST_FIELD; field <= LAST_FIELD; field++)
 				{
 					text.AppendLine(string.Format(CultureInfo.InvariantCulture, "{0}[{1}]={2}", field, i, m_values[field][i]));
 				}
