@@ -24,10 +24,13 @@ namespace PropEditor.Tests
 				Assert.Equal("03:00", adjustHour.Text);
 				Assert.True(TestEnv.Field<RadioButton>(page, "radioTimeFormat24H").Checked);
 				Assert.Equal(SharedInstance.StdFontSize, TestEnv.Field<Label>(page, "labelDateFormat").Font.Size);
+				Assert.False(MainApp.PropRec.IsChanged);
 
 				TestEnv.Field<RadioButton>(page, "radioTimeFormat12H").Checked = true;
 				Assert.Equal("AM 3:00", adjustHour.Text);
 				Assert.Equal(3, adjustHour.GetInternalVal());
+				//	時刻表示形式は切り替えた時点で文書に入るため、変更ありとなる
+				Assert.True(MainApp.PropRec.IsChanged);
 
 				timeZone.SetInternalVal(60);
 				Assert.True(page.SaveProperties());

@@ -831,6 +831,12 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor.RecND400
 				value					= ( int )radioTimeFormat24H.Tag;
 			}
 			// ユーザ設定値の変更
+			int					currentValue	= 0;
+			MainApp.PropRec.GetValue( ( int )Document.Id.TIME_FORMAT, ref currentValue );
+			if( value != currentValue )
+			{
+				MainApp.PropRec.IsChanged	= true;
+			}
 			MainApp.PropRec.SetValue( ( int )Document.Id.TIME_FORMAT, value );
 			// 動作時刻コンボボックスが空項目の場合は更新しない
 			if( 0 >= comboAdjustHour.Items.Count )
