@@ -105,7 +105,7 @@ namespace PropEditor.Tests
 		}
 
 		[Fact]
-		public void MainConsoleCheckFindsAProcessOfThatName()
+		public void MainConsoleCheckFindsAProcessOfThatNameAndAStartWithoutTheCooperationArgumentsAsksForTheModel()
 		{
 			string exe = Path.Combine(Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Path.GetRandomFileName())).FullName, "MainConsole");
 			File.Copy("/bin/sleep", exe, true);
@@ -116,6 +116,28 @@ namespace PropEditor.Tests
 				try
 				{
 					Assert.True(CmnApp.IsAliveMainConsole());
+
+					//	ログ・言語・仕向け先だけの起動は、単独起動としてモデル選択画面まで進む
+					string shown = null;
+					EventHandler closeFirstForm = delegate
+					{
+						if (null == shown && 0 < Application.OpenForms.Count)
+						{
+							Form form = Application.OpenForms[Application.OpenForms.Count - 1];
+							shown = form.GetType().Name + ": " + form.Text;
+							form.Close();
+						}
+					};
+					Application.Idle += closeFirstForm;
+					try
+					{
+						TestEnv.CallStatic(typeof(MainApp), "Main", (object)new string[] { "True", "en", "J" });
+					}
+					finally
+					{
+						Application.Idle -= closeFirstForm;
+					}
+					Assert.StartsWith(typeof(SelectModelVerForm).Name, shown);
 				}
 				finally
 				{
