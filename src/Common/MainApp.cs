@@ -1167,7 +1167,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor
 					strFilePath = String.Format(strFilePath, "G", strVer);
 					break;
 				case AcCommon.SystemAdmin.CountryDestinationTypes.China:
-					strFilePath = String.Format(strFilePath, "G", strVer);
+					strFilePath = String.Format(strFilePath, "CH", strVer);
 					break;
 				default:
 					break;

@@ -40,6 +40,7 @@ namespace PropEditor.Tests
 			Assert.Equal(TestEnv.Data("P_NX4_V100.ofd"), TestEnv.CallStatic(typeof(MainApp), "ChangeBinVer", "Nx4V100"));
 
 			SharedInstance.CountryDestinationType = SystemAdmin.CountryDestinationTypes.China;
+			Assert.Equal(TestEnv.Data("CH_NX4_V100.ofd"), TestEnv.CallStatic(typeof(MainApp), "ChangeBinVer", "Nx4V100"));
 			MngDeviceInfo info = new MngDeviceInfo();
 			info.IdxModelVer = (int)MngDeviceInfo.ModelVerCode.Nd4V35x;
 			info.SetThisProperties((int)RecModel.Idxnd4, (int)MngDeviceInfo.VersionCode.Ver35x, ActionMode.Debug);
