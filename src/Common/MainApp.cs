@@ -934,6 +934,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor
 			{
 				if (DialogResult.OK != dlg.ShowDialog())
 				{
+					dlg.Dispose();
 					return DialogResult.Cancel;
 				}
 				string strTmp = WordCtrl.GetWord(nWordIdExactlyFileName);
@@ -1117,8 +1118,14 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor
 
 			System.Xml.Serialization.XmlSerializer serializer = new System.Xml.Serialization.XmlSerializer(typeof(Lorvolin.Bus.AdminConsole.AcForms.XmlDataListClass), new System.Xml.Serialization.XmlRootAttribute("XmlDataListClass"));
 
-			m_xmlDataList = (Lorvolin.Bus.AdminConsole.AcForms.XmlDataListClass)serializer.Deserialize(fs);
-			fs.Close();
+			try
+			{
+				m_xmlDataList = (Lorvolin.Bus.AdminConsole.AcForms.XmlDataListClass)serializer.Deserialize(fs);
+			}
+			finally
+			{
+				fs.Close();
+			}
 			if (m_xmlDataList == null)
 			{
 				return false;

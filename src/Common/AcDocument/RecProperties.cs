@@ -209,6 +209,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
 					}
 					return string.Format("{0:00}:00", value);
 				case Document.Id.SUMMER_TIME_IN_MONTH:
+				case Document.Id.SUMMER_TIME_OUT_MONTH:
 					return SharedInstance.Wording.GetWord((int)WordIds.Month + value);
 				case Document.Id.SUMMER_TIME_WEEK:
 					return SharedInstance.Wording.GetWord((int)WordIds.Week + value);
