@@ -241,21 +241,20 @@ namespace Lorvolin.Bus.AdminConsole.PropEditor
 								break;
 						}
 
-	                    if (args.Length > 2 && args.Length < 7)
+						//	連携キーはバージョン番号とファイルパスまで揃っている場合のみ有効
+	                    if (args.Length > 5 && args.Length < 7)
 						{
 							//	引数に連携元アプリのキーが指定されている場合、連携モードで動作する
 							m_destination = args[2].ToUpper();
-							//	連携キーはバージョン番号とファイルパスまで揃っている場合のみ有効
-							string exeFamily = (args.Length > 5) ? args[(int)IndexParam.ExeFamily] : string.Empty;
-							if (exeFamily == KEY_PARAM_FROM_ONLINE)
+							if (args[(int)IndexParam.ExeFamily] == KEY_PARAM_FROM_ONLINE)
 							{
 								m_bActionMode = ActionMode.PSICT;
 							}
-							else if (exeFamily == KEY_PARAM_FROM_ASM)
+							else if (args[(int)IndexParam.ExeFamily] == KEY_PARAM_FROM_ASM)
 							{
 								m_bActionMode = ActionMode.ASM;
 							}
-							else if (exeFamily == KEY_PARAM_FROM_OFFLINE)
+							else if (args[(int)IndexParam.ExeFamily] == KEY_PARAM_FROM_OFFLINE)
 							{
 								m_bActionMode = ActionMode.PSSCT;
 							}
